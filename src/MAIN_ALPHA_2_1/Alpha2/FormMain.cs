@@ -161,7 +161,7 @@ namespace WELVORO
                                         {
                                                 row.Cells[j].CellFormat.Alignment = HorizontalCellAlignment.Right;
                                                 if(!Convert.IsDBNull(row.Cells[j].Value))
-                                                        row.Cells[j].Value = ((string)row.Cells[j].Value).Split(new string[]{"\r\n"}, StringSplitOptions.None)[0];
+                                                        row.Cells[j].Value = ((string)row.Cells[j].Value).Split(new string[]{Environment.NewLine}, StringSplitOptions.None)[0];
                                         }
                                 }
                                 
@@ -208,7 +208,7 @@ namespace WELVORO
                 }
                 private int CountLine(string sLines)
                 {
-                        string[] lines = sLines.Split(new string[]{"\r\n"}, StringSplitOptions.None);
+                        string[] lines = sLines.Split(new string[]{Environment.NewLine}, StringSplitOptions.None);
                         return lines.Length;
                 }
                 private void DoMarkingSubmissions()
@@ -433,7 +433,7 @@ namespace WELVORO
                                                 {
                                                         MarkResult markresult = submission.markresultList[k];
                                                 
-                                                        if(markresult.nMarkStatus != MarkResult.EnumErrorCode.MarkSucceed)
+                                                        if(markresult.nMarkStatus != MarkResult.EnumErrorCode.ResultRight)
                                                         {
                                                                 descr.AppendLine("[" + k + "] = " + markresult.fScore + " : " + markresult.MarkDescription);
                                                                 dataTableTest.Rows.Add(new object[]{markresult.test.sID, markresult.fScore, markresult.timeRun,
@@ -441,7 +441,7 @@ namespace WELVORO
                                                         }
                                                 }
 
-                                                descr.Remove(descr.Length - 2, 2);
+                                                descr.Remove(descr.Length - Environment.NewLine.Length, Environment.NewLine.Length);
 
                                                 // Tổng kết
                                                 summaryRow[j + 1] = descr.ToString();
@@ -642,7 +642,7 @@ namespace WELVORO
                                                 MarkResult markresult = submission.markresultList[i];
                                                 NetworkStreamUtilities.Write(stream, markresult.fScore);
                                                 NetworkStreamUtilities.Write(stream,
-                                                        markresult.nMarkStatus == MarkResult.EnumErrorCode.MarkSucceed ? "" : markresult.MarkDescription);
+                                                        markresult.nMarkStatus == MarkResult.EnumErrorCode.ResultRight ? "" : markresult.MarkDescription);
                                         }
                                 }
                                 else

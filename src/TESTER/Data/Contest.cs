@@ -65,7 +65,7 @@ namespace WELVORO.Data
 			this.resultComparer = Configuration.Configuration.resultcomparerList[0];
 
 			// Duong dan toi thu muc chua Exam nay
-			this.sFullPath = Path.Combine(contest.sFullPath, @"Exams\" + sID);
+			this.sFullPath = Path.Combine(contest.sFullPath, "Exams", sID);
 			this.sEXEFileName = sID + ".EXE";
 			this.testList = LoadAllTests();
 

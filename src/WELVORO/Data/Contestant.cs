@@ -18,7 +18,7 @@ namespace WELVORO.Data
         {
             this.sID = sID;
             this.contest = contest;
-            this.sFullPath = Path.Combine(contest.sFullPath, "Contestants\\" + sID);
+            this.sFullPath = Path.Combine(contest.sFullPath, "Contestants", sID);
 
             this.submissionList = LoadAllSubmissions();
         }

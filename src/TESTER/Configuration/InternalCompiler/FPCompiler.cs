@@ -15,7 +15,7 @@ namespace WELVORO.Configuration.InternalCompiler
 
 		public override bool Compile(CompileResult compileresult)
 		{
-			string sFPBin = WindowsFileSystem.GetShortPathName(Path.Combine(WELVORO.Configuration.Configuration.sWorkingDirectory, "Compiler\\FPC\\BIN\\i386-win32"));
+			string sFPBin = WindowsFileSystem.GetShortPathName(Path.Combine(WELVORO.Configuration.Configuration.sWorkingDirectory, "Compiler", "FPC", "BIN", "i386-win32"));
 			string sCompileProgram = Path.Combine(sFPBin, "FPC.EXE");
 
 			Submission submission = compileresult.submission;

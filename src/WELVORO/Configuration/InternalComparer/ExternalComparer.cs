@@ -176,9 +176,9 @@ namespace WELVORO.Configuration.InternalComparer
                 using (StreamWriter sw = File.CreateText(sPathName))
                 {
                     string pathshort = WindowsFileSystem.GetShortPathName(markresult.test.sFullPath);
-                    if (!pathshort.EndsWith(@"\"))
+                    if (!pathshort.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        pathshort = pathshort + @"\";
+                        pathshort = pathshort + Path.DirectorySeparatorChar;
                     }
                     sw.Write(pathshort);
                     sw.Close();

@@ -10,7 +10,7 @@ namespace WELVORO.Configuration.InternalCompiler
     {
         public override bool Compile(CompileResult compileresult)
         {
-            string sRootPath = WindowsFileSystem.GetShortPathName(Path.Combine(Configuration.sWorkingDirectory, @"Compiler\JDK"));
+            string sRootPath = WindowsFileSystem.GetShortPathName(Path.Combine(Configuration.sWorkingDirectory, "Compiler", "JDK"));
             string sBinPath = Path.Combine(sRootPath, @"BIN");
             string sPathToJavac = Path.Combine(sBinPath, "JAVAC.EXE");
             string sPathToJAR = Path.Combine(sBinPath, "JAR.EXE");
@@ -146,7 +146,7 @@ namespace WELVORO.Configuration.InternalCompiler
             // Chay AJar
             try
             {
-                string sAJarFileFrom = Path.Combine(sRootPath, @"AJar\AJar.exe");
+                string sAJarFileFrom = Path.Combine(sRootPath, "AJar", "AJar.exe");
                 WindowsFileSystem.AppendFile(sAJarFileFrom, sJarFile, sExeFile);
             }
             catch (Exception exc)

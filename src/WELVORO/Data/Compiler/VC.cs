@@ -8,7 +8,7 @@ namespace WELVORO.Configuration.InternalCompiler
 	{
 		public override bool Compile(Data.CompileResult compileresult)
 		{
-			string sMyDir = WELVORO.Utilities.WindowsFileSystem.GetShortPathName(Path.Combine(Configuration.sWorkingDirectory, "Compiler\\VC"));
+			string sMyDir = WELVORO.Utilities.WindowsFileSystem.GetShortPathName(Path.Combine(Configuration.sWorkingDirectory, "Compiler", "VC"));
 			string sBinDir = Path.Combine(sMyDir, "BIN");
 			string sCLFile = Path.Combine(sBinDir, "CL.EXE");
 

@@ -20,7 +20,7 @@ namespace WELVORO.Data
 		{
 			this.sID = sID;
 			sName = sID;
-			sFullPath = Path.Combine(Configuration.Configuration.sWorkingDirectory, @"Contests\" + sID);
+			sFullPath = Path.Combine(Configuration.Configuration.sWorkingDirectory, "Contests", sID);
 
 			examList = LoadAllExams();
 			contestantList = LoadAllContestants();

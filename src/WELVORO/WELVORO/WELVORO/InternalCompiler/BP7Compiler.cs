@@ -14,7 +14,7 @@ namespace WELVORO.Configuration.InternalCompiler
 			// E/F = Exe Path
 			// Q = QuietMode
 
-			String sBPCC = WindowsFileSystem.GetShortPathName(Path.Combine(Configuration.sWorkingDirectory, @"Compiler\BP"));
+			String sBPCC = WindowsFileSystem.GetShortPathName(Path.Combine(Configuration.sWorkingDirectory, "Compiler", "BP"));
 			String sOptions = Path.Combine(Configuration.sFullCompileDir, "BPC.CFG");
 
 			try
