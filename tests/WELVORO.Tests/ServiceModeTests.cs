@@ -1,0 +1,63 @@
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using WELVORO.Data;
+using WELVORO.Utilities;
+using Xunit;
+
+namespace WELVORO.Tests
+{
+	public class ServiceModeTests : WorkingFolder
+	{
+		// A client as the service expects one: the file name and its bytes in, the verdict out.
+		private static string Send(string sFileName, string sContent)
+		{
+			StringBuilder sbAnswer = new StringBuilder();
+			using (TcpClient client = new TcpClient("127.0.0.1", 29578))
+			{
+				NetworkStream stream = client.GetStream();
+				NetworkStreamUtilities.Write(stream, sFileName);
+				NetworkStreamUtilities.Write(stream, Encoding.ASCII.GetBytes(sContent));
+				if (!NetworkStreamUtilities.ReadBoolean(stream))
+					return "lỗi: " + NetworkStreamUtilities.ReadString(stream);
+				sbAnswer.Append(NetworkStreamUtilities.ReadString(stream));
+				for (int i = NetworkStreamUtilities.ReadInt32(stream); i > 0; --i)
+					sbAnswer.Append("|" + NetworkStreamUtilities.ReadDouble(stream) + " " + NetworkStreamUtilities.ReadString(stream));
+			}
+			return sbAnswer.ToString();
+		}
+
+		[Fact]
+		public void ServiceGradesFilesSentOverLoopback()
+		{
+			string sContest = WorkingFolder.MakeContest("Service");
+			WorkingFolder.AddTest(sContest, "SUM", "T1", "1 2\n", "3\n");
+			WorkingFolder.AddTest(sContest, "SUM", "T2", "40 2\n", "42\n");
+			ContestList.contestCurrent = new Contest("Service");
+			Configuration.Configuration.security.sUserName = "thisinh";
+
+			using (FormMain form = new FormMain())
+			{
+				string[] arrsAnswers = null;
+				Thread client = new Thread(() => arrsAnswers = new[] {
+					Send("SUM.CPP", "#include <cstdio>\nint main() { int a, b; FILE *f = fopen(\"SUM.INP\", \"r\"); fscanf(f, \"%d %d\", &a, &b); fprintf(fopen(\"SUM.OUT\", \"w\"), \"%d\\n\", a * b); }\n"),
+					Send("SUM.CPP", "int main() { return 0 }\n"),
+					Send("MAX.CPP", "int main() {}\n"),
+					Send("SUM.XYZ", "?") });
+				Label labelStatus = WorkingFolder.Field<Label>(WorkingFolder.Field<UserControlServiceMode>(form, "userControlServiceMode"), "labelStatus");
+				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", true), () => labelStatus.Text == "Idle");
+				client.Start();
+				WorkingFolder.Pump(() => { }, () => !client.IsAlive);
+				Assert.Equal("|0 Kết quả sai|0 Kết quả sai", arrsAnswers[0]);
+				Assert.StartsWith("Lỗi biên dịch", arrsAnswers[1]);
+				Assert.Equal("lỗi: Bài thi [MAX] không tồn tại", arrsAnswers[2]);
+				Assert.Equal("lỗi: Bài nộp [SUM.XYZ] không có trình biên dịch tương ứng", arrsAnswers[3]);
+
+				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", false), () => !WorkingFolder.Field<bool>(form, "bServiceMode"));
+			}
+			Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 29578));
+		}
+	}
+}
