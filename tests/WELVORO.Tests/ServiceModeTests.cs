@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
@@ -42,7 +43,7 @@ namespace WELVORO.Tests
 			{
 				string[] arrsAnswers = null;
 				Thread client = new Thread(() => arrsAnswers = new[] {
-					Send("SUM.CPP", "#include <cstdio>\nint main() { int a, b; FILE *f = fopen(\"SUM.INP\", \"r\"); fscanf(f, \"%d %d\", &a, &b); fprintf(fopen(\"SUM.OUT\", \"w\"), \"%d\\n\", a * b); }\n"),
+					Send("SUM.CPP", "#include <cstdio>\nint main() { int a, b; FILE *f = fopen(\"SUM.INP\", \"r\"); fscanf(f, \"%d %d\", &a, &b); fprintf(fopen(\"SUM.OUT\", \"w\"), \"%d\\n\", a * b + 1); }\n"),
 					Send("SUM.CPP", "int main() { return 0 }\n"),
 					Send("MAX.CPP", "int main() {}\n"),
 					Send("SUM.XYZ", "?") });
@@ -50,7 +51,7 @@ namespace WELVORO.Tests
 				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", true), () => labelStatus.Text == "Idle");
 				client.Start();
 				WorkingFolder.Pump(() => { }, () => !client.IsAlive);
-				Assert.Equal("|0 Kết quả sai|0 Kết quả sai", arrsAnswers[0]);
+				Assert.Equal(new[] { "", "0 Kết quả sai", "1 " }, arrsAnswers[0].Split('|').OrderBy(sTest => sTest));
 				Assert.StartsWith("Lỗi biên dịch", arrsAnswers[1]);
 				Assert.Equal("lỗi: Bài thi [MAX] không tồn tại", arrsAnswers[2]);
 				Assert.Equal("lỗi: Bài nộp [SUM.XYZ] không có trình biên dịch tương ứng", arrsAnswers[3]);
