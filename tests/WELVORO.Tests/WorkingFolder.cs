@@ -14,17 +14,15 @@ namespace WELVORO.Tests
 	public abstract class WorkingFolder
 	{
 		public static readonly string sPath;
-		public static readonly string sRepository;
 
 		static WorkingFolder()
 		{
-			sRepository = AppDomain.CurrentDomain.BaseDirectory;
+			string sRepository = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(sRepository, "stubs")))
 				sRepository = Path.GetDirectoryName(sRepository);
 			sPath = Path.Combine(Path.GetTempPath(), "welvoro-tests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Path.Combine(sPath, "Contests"));
 			CopyFolder(Path.Combine(sRepository, "stubs", "Compiler"), Path.Combine(sPath, "Compiler"));
-			File.Copy(Path.Combine(sRepository, "stubs", "WELVORO.TEST"), Path.Combine(sPath, "WELVORO.TEST"));
 			Directory.SetCurrentDirectory(sPath);
 		}
 
