@@ -1,5 +1,7 @@
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using WELVORO.Data;
 using Xunit;
 
@@ -60,6 +62,25 @@ namespace WELVORO.Tests
 		}
 
 		[Fact]
+		public void CompilersThatSayMoreThanAPipeHoldsAreReadToTheEnd()
+		{
+			string sContest = MakeSumContest("Messages");
+			string sNotes = string.Concat(Enumerable.Range(0, 2000).Select(i => "procedure p" + i + "; var v: longint; begin v := 1; end;\n"));
+			WorkingFolder.AddSubmission(sContest, "BP", "SUM.PAS", sNotes + sPascal);
+			WorkingFolder.AddSubmission(sContest, "FP", "SUM.PAS", "{FP}\n" + sNotes + sPascal);
+			WorkingFolder.AddSubmission(sContest, "CS", "SUM.CS", "using System.IO; class P { static void Main() { " + string.Concat(Enumerable.Range(0, 3000).Select(i => "int v" + i + " = 1; ")) + "string[] s = File.ReadAllText(\"SUM.INP\").Split(' '); File.WriteAllText(\"SUM.OUT\", (int.Parse(s[0]) + int.Parse(s[1])) + \"\\n\"); } }");
+			WorkingFolder.AddSubmission(sContest, "JAVA", "Sum.java", "public class Sum {\n" + string.Concat(Enumerable.Repeat("int x = \"" + new string('x', 1000) + "\";\n", 100)) + "}\n");
+			Contest contest = new Contest("Messages");
+
+			foreach (string sContestant in new[] { "BP", "FP", "CS", "JAVA" })
+			{
+				Task<Submission> task = Task.Run(() => Mark(contest, sContestant, "SUM"));
+				Assert.True(task.Wait(60000), sContestant + " hangs");
+				Assert.Equal(sContestant == "JAVA" ? CompileResult.EnumErrorCode.ErrorCompile : CompileResult.EnumErrorCode.CompileSucceed, task.Result.compileresult.nCompileStatus);
+			}
+		}
+
+		[Fact]
 		public void FaultySubmissionsGetTheirErrors()
 		{
 			string sContest = MakeSumContest("Faults");
@@ -69,6 +90,7 @@ namespace WELVORO.Tests
 			WorkingFolder.AddSubmission(sContest, "Silent", "SUM.CPP", "int main() { return 0; }\n");
 			WorkingFolder.AddSubmission(sContest, "Endless", "SUM.CPP", "int main() { for (volatile int i = 0; ; ) ; }\n");
 			WorkingFolder.AddSubmission(sContest, "JSharp", "SUM.JSL", "class Sum {}\n");
+			WorkingFolder.AddSubmission(sContest, "Java", "Sum.java", "public class Sum { int x = 1 }\n");
 			Contest contest = new Contest("Faults");
 
 			Submission submission = Mark(contest, "Syntax", "SUM");
@@ -87,6 +109,9 @@ namespace WELVORO.Tests
 			submission = Mark(contest, "Endless", "SUM");
 			Assert.Equal(MarkResult.EnumErrorCode.ErrorTimeOut, submission.markresultList[0].nMarkStatus);
 			Assert.Equal(0.0, submission.markresultList.TotalScore);
+
+			submission = Mark(contest, "Java", "SUM");
+			Assert.Equal(CompileResult.EnumErrorCode.ErrorCompile, submission.compileresult.nCompileStatus);
 
 			submission = Mark(contest, "JSharp", "SUM");
 			Assert.Equal(CompileResult.EnumErrorCode.ErrorRunningCompile, submission.compileresult.nCompileStatus);

@@ -26,7 +26,8 @@ namespace WELVORO.Tests
 			using (FormMain form = new FormMain())
 			{
 				DataTable dataTableSummary = WorkingFolder.Field<DataTable>(form, "dataTableSummary");
-				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoMarkingSubmissions", contest.examList.ToArray(), contest.contestantList.ToArray()), () => dataTableSummary.Rows.Count == 2);
+				// Marking asked for again while it runs goes on with the first run.
+				WorkingFolder.Pump(() => { WorkingFolder.Call(form, "DoMarkingSubmissions", contest.examList.ToArray(), contest.contestantList.ToArray()); WorkingFolder.Call(form, "DoMarkingSubmissions"); }, () => dataTableSummary.Rows.Count == 2);
 				DataRow rowA = dataTableSummary.Rows[dataTableSummary.Rows[0][0].Equals("A") ? 0 : 1];
 				Assert.Equal(new object[] { "2", 2.0 }, new[] { rowA[1], rowA[2] });
 				Assert.Equal(2, WorkingFolder.Field<DataTable>(form, "dataTableTest").Rows.Count);

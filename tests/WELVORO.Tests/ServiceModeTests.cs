@@ -46,7 +46,8 @@ namespace WELVORO.Tests
 					Send("SUM.CPP", "#include <cstdio>\nint main() { int a, b; FILE *f = fopen(\"SUM.INP\", \"r\"); fscanf(f, \"%d %d\", &a, &b); fprintf(fopen(\"SUM.OUT\", \"w\"), \"%d\\n\", a * b + 1); }\n"),
 					Send("SUM.CPP", "int main() { return 0 }\n"),
 					Send("MAX.CPP", "int main() {}\n"),
-					Send("SUM.XYZ", "?") });
+					Send("SUM.XYZ", "?"),
+					Send("SUM.CPP", "") });
 				Label labelStatus = WorkingFolder.Field<Label>(WorkingFolder.Field<UserControlServiceMode>(form, "userControlServiceMode"), "labelStatus");
 				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", true), () => labelStatus.Text == "Idle");
 				client.Start();
@@ -55,6 +56,18 @@ namespace WELVORO.Tests
 				Assert.StartsWith("Lỗi biên dịch", arrsAnswers[1]);
 				Assert.Equal("lỗi: Bài thi [MAX] không tồn tại", arrsAnswers[2]);
 				Assert.Equal("lỗi: Bài nộp [SUM.XYZ] không có trình biên dịch tương ứng", arrsAnswers[3]);
+				Assert.StartsWith("Lỗi biên dịch", arrsAnswers[4]);
+
+				// A client that leaves before its file has come stops the service, which can then be started again.
+				using (TcpClient tcpClient = new TcpClient("127.0.0.1", 29578))
+				{
+					NetworkStreamUtilities.Write(tcpClient.GetStream(), "SUM.CPP");
+					NetworkStreamUtilities.Write(tcpClient.GetStream(), 10);
+				}
+				WorkingFolder.Pump(() => { }, () => labelStatus.Text == "Stopped");
+				Assert.StartsWith("Error: ", (string)WorkingFolder.Field<ListBox>(WorkingFolder.Field<UserControlServiceMode>(form, "userControlServiceMode"), "listBoxLogs").Items[0]);
+				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", true), () => labelStatus.Text == "Idle");
+				Assert.StartsWith("Lỗi biên dịch", Send("SUM.CPP", "int main() { return 0 }\n"));
 
 				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", false), () => !WorkingFolder.Field<bool>(form, "bServiceMode"));
 			}

@@ -280,6 +280,8 @@ namespace WELVORO
                 #region Marking Submission : Entry and Core
                 private void DoMarkingSubmissions(Exam[] arrexams, Contestant[] arrcontestants)
                 {
+                        if(backgroundWorkerMarkingSubmission.IsBusy)
+                                return;
                         if(!Configuration.Configuration.security.Configured)
                         {
                                 DialogResult dlgResult = MessageBox.Show(this,
@@ -573,6 +575,8 @@ namespace WELVORO
                         {
                                 throw new Exception("Không thể mở service tại cổng " + 29578 + " - " + e1.Message);
                         }
+                        try
+                        {
                         while(!backgroundWorkerServiceMode.CancellationPending)
                         {
                                 backgroundWorkerServiceMode.ReportProgress(0, info);
@@ -658,7 +662,11 @@ namespace WELVORO
                                         break;
                                 }
                         }
-                        tcpListener.Stop();
+                        }
+                        finally
+                        {
+                                tcpListener.Stop();
+                        }
                 }
                 private static void ServiceMode_SimpleWaitForSubmission(System.IAsyncResult ar)
                 {

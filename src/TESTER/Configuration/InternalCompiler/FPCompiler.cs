@@ -52,8 +52,8 @@ namespace WELVORO.Configuration.InternalCompiler
 					compileprocess.StartInfo.Arguments = sSource + " -FE" + sDestination;
 					
 					compileprocess.Start();
-					compileprocess.WaitForExit();
 					sOutput = compileprocess.StandardOutput.ReadToEnd();
+					compileprocess.WaitForExit();
 				}
 			}
 			catch (Exception ex)

@@ -93,9 +93,9 @@ namespace WELVORO.Configuration.InternalCompiler
                     comprocess.StartInfo.Arguments = string.Format(@"-d . ""{0}""", sJavaFile);
 
                     comprocess.Start();
-                    comprocess.WaitForExit();
-
                     comprocess.StandardOutput.ReadToEnd();
+
+                    comprocess.WaitForExit();
                 }
             }
             catch (Exception exc)
@@ -111,6 +111,7 @@ namespace WELVORO.Configuration.InternalCompiler
             }
 
             // Chay jar.exe
+            if (fSuccess)
             try
             {
                 using (Process cmdProcess = new Process())
@@ -126,9 +127,9 @@ namespace WELVORO.Configuration.InternalCompiler
                     cmdProcess.StartInfo.Arguments = string.Format(@"cmf MANIFEST.MF ""{0}.jar"" ""{0}.class""", sJavaClassName);
 
                     cmdProcess.Start();
-                    cmdProcess.WaitForExit();
-
                     cmdProcess.StandardOutput.ReadToEnd();
+
+                    cmdProcess.WaitForExit();
                 }
             }
             catch (Exception exc)
@@ -144,6 +145,7 @@ namespace WELVORO.Configuration.InternalCompiler
             }
 
             // Chay AJar
+            if (fSuccess)
             try
             {
                 string sAJarFileFrom = Path.Combine(sRootPath, "AJar", "AJar.exe");

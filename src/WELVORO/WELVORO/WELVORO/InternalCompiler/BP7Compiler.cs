@@ -68,8 +68,8 @@ namespace WELVORO.Configuration.InternalCompiler
 					pc.StartInfo.Arguments = sInput;
 
 					pc.Start();
-					pc.WaitForExit();
 					sStandardOutput = pc.StandardOutput.ReadToEnd();
+					pc.WaitForExit();
 				}
 			}
 			catch (Exception ex)

@@ -47,8 +47,8 @@ namespace WELVORO.Configuration.InternalCompiler
 					pc.StartInfo.Arguments = String.Format("/nowarn:1701,1702 /w:4 /t:exe /debug- /o+ /nologo \"{0}\"", sInput);
 
 					pc.Start();
-					pc.WaitForExit();
 					pc.StandardOutput.ReadToEnd();
+					pc.WaitForExit();
 				}
 			}
 			catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net.Sockets;
 using System.Text;
 
@@ -72,13 +73,15 @@ namespace WELVORO.Utilities
 			Int32	nOffset = 0;
 			Int32	nRead = nLength;
 
-			do
+			while (nRead > 0)
 			{
 				Int32	nReadBytes = ns.Read(arrb, nOffset, nRead);
+				if (nReadBytes == 0)
+					throw new EndOfStreamException("Kết nối bị đóng trước khi nhận đủ dữ liệu");
 
 				nOffset += nReadBytes;
 				nRead -= nReadBytes;
-			} while (nRead > 0);
+			}
 		}
 
 		public static Byte[] ReadBytes(NetworkStream ns)
