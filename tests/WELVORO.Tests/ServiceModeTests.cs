@@ -48,7 +48,8 @@ namespace WELVORO.Tests
 					Send("MAX.CPP", "int main() {}\n"),
 					Send("SUM.XYZ", "?"),
 					Send("SUM.CPP", "") });
-				Label labelStatus = WorkingFolder.Field<Label>(WorkingFolder.Field<UserControlServiceMode>(form, "userControlServiceMode"), "labelStatus");
+				UserControlServiceMode userControlServiceMode = WorkingFolder.Field<UserControlServiceMode>(form, "userControlServiceMode");
+				Label labelStatus = WorkingFolder.Field<Label>(userControlServiceMode, "labelStatus");
 				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", true), () => labelStatus.Text == "Idle");
 				client.Start();
 				WorkingFolder.Pump(() => { }, () => !client.IsAlive);
@@ -65,7 +66,7 @@ namespace WELVORO.Tests
 					NetworkStreamUtilities.Write(tcpClient.GetStream(), 10);
 				}
 				WorkingFolder.Pump(() => { }, () => labelStatus.Text == "Stopped");
-				Assert.StartsWith("Error: ", (string)WorkingFolder.Field<ListBox>(WorkingFolder.Field<UserControlServiceMode>(form, "userControlServiceMode"), "listBoxLogs").Items[0]);
+				Assert.StartsWith("Error: ", (string)WorkingFolder.Field<ListBox>(userControlServiceMode, "listBoxLogs").Items[0]);
 				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", true), () => labelStatus.Text == "Idle");
 				Assert.StartsWith("Lỗi biên dịch", Send("SUM.CPP", "int main() { return 0 }\n"));
 
