@@ -588,12 +588,12 @@ namespace WELVORO
                                 TcpClient tcpClient = tcpListener.EndAcceptTcpClient(iar);
                                 System.Net.Sockets.NetworkStream stream = tcpClient.GetStream();
 
-                                string sContestantID = NetworkStreamUtilities.ReadString(stream);
+                                string sFileName = NetworkStreamUtilities.ReadString(stream);
                                 byte[] data = NetworkStreamUtilities.ReadBytes(stream);
 
                                 bool bCritialError;
-                                string sErrorDescription = info.remotecontestant.Submit(sContestantID, data, out bCritialError);
-                                info.sNewLog = "Received " + sContestantID;
+                                string sErrorDescription = info.remotecontestant.Submit(sFileName, data, out bCritialError);
+                                info.sNewLog = "Received " + sFileName;
                                 backgroundWorkerServiceMode.ReportProgress(0, info);
                                 
                                 if(sErrorDescription==null)

@@ -35,7 +35,7 @@ namespace WELVORO.Configuration
 			}
 		}
 
-		private Byte[] sKey = new Byte[] { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66, 0x77, 0x88 };
+		private Byte[] arrbKey = new Byte[] { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66, 0x77, 0x88 };
 
 		public Security()
 		{
@@ -59,7 +59,7 @@ namespace WELVORO.Configuration
 				XmlElement elMain = (XmlElement)xmldoc.FirstChild;
 
 				sUserName = elMain.GetAttribute("UserName");
-				sPassword = DESHelper.Decrypt(elMain.GetAttribute("Password"), sKey);
+				sPassword = DESHelper.Decrypt(elMain.GetAttribute("Password"), arrbKey);
 			}
 			catch (Exception)
 			{
@@ -90,7 +90,7 @@ namespace WELVORO.Configuration
 			if (sUserName != null)
 			{
 				elMain.SetAttribute("UserName", sUserName);
-				elMain.SetAttribute("Password", DESHelper.Encrypt(sPassword, sKey));
+				elMain.SetAttribute("Password", DESHelper.Encrypt(sPassword, arrbKey));
 			}
 
 			xmldoc.Save(Path.Combine(WELVORO.Configuration.Configuration.sFullConfigurationDir, "SECURITY.XML"));

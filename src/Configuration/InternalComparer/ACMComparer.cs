@@ -38,26 +38,26 @@ namespace WELVORO.Configuration.InternalComparer
 			String[]	arrsSourceTestOutput = sSourceTestOutput.Split(new String[] { "\r\n", "\n\r", "\n", "\r" }, StringSplitOptions.None);
 
 			bool	bInputOK = true;
-			int		nRunTestOutputLineCount = arrsSourceTestOutput.Length;
-			int		nSourceTestOutputLineCount = arrsRunTestOutput.Length;
+			int		nSourceTestOutputLineCount = arrsSourceTestOutput.Length;
+			int		nRunTestOutputLineCount = arrsRunTestOutput.Length;
 
 			int	i;
 
-			for (i = 0; bInputOK && i < nRunTestOutputLineCount; ++i)
+			for (i = 0; bInputOK && i < nSourceTestOutputLineCount; ++i)
 			{
 				String	sLine = GetACMString(arrsSourceTestOutput[i]);
 
 				if (sLine == "")
 				{
-					bInputOK = i >= nSourceTestOutputLineCount || GetACMString(arrsRunTestOutput[i]) == sLine;
+					bInputOK = i >= nRunTestOutputLineCount || GetACMString(arrsRunTestOutput[i]) == sLine;
 				}
 				else
 				{
-					bInputOK = i < nSourceTestOutputLineCount && GetACMString(arrsRunTestOutput[i]) == sLine;
+					bInputOK = i < nRunTestOutputLineCount && GetACMString(arrsRunTestOutput[i]) == sLine;
 				}
 			}
 
-			for (int j = nRunTestOutputLineCount; bInputOK && j < nSourceTestOutputLineCount; ++j)
+			for (int j = nSourceTestOutputLineCount; bInputOK && j < nRunTestOutputLineCount; ++j)
 			{
 				bInputOK = GetACMString(arrsRunTestOutput[j]) == "";
 			}
@@ -71,26 +71,26 @@ namespace WELVORO.Configuration.InternalComparer
 
 
 			bool	bFormatOK = true;
-			int uB = 0;
+			int nRunTestLine = 0;
 
 
-			for (i = 0; bFormatOK && i < nRunTestOutputLineCount; ++i)
+			for (i = 0; bFormatOK && i < nSourceTestOutputLineCount; ++i)
 			{
 				String sOutput = GetACMIgnoreFormatString(arrsSourceTestOutput[i]);
 
 				if (sOutput != "")
 				{
 					String sStudent = "";
-					while (uB < nSourceTestOutputLineCount && sStudent == "")
+					while (nRunTestLine < nRunTestOutputLineCount && sStudent == "")
 					{
-						sStudent = GetACMIgnoreFormatString(arrsRunTestOutput[uB++]);
+						sStudent = GetACMIgnoreFormatString(arrsRunTestOutput[nRunTestLine++]);
 					}
 
 					bFormatOK = String.Compare(sStudent, sOutput, true) == 0;
 				}
 			}
 
-			for (int j = uB; bFormatOK && j < nSourceTestOutputLineCount; ++j)
+			for (int j = nRunTestLine; bFormatOK && j < nRunTestOutputLineCount; ++j)
 			{
 				bFormatOK = GetACMIgnoreFormatString(arrsRunTestOutput[j]) == "";
 			}

@@ -12,8 +12,8 @@ namespace WELVORO.Configuration.InternalComparer
         {
             Test test = markresult.test;
             Exam exam = test.exam;
-            string sFullInputOutputPath = Configuration.sFullRunTestDir;
-            string sFullRunTestPath = test.sFullPath;
+            string sFullRunTestPath = Configuration.sFullRunTestDir;
+            string sFullSourceTestPath = test.sFullPath;
 
             int nTotalOutputFile = test.exam.arrsOutput.Length;
             for (int i = 0; i < nTotalOutputFile; i++)
@@ -24,8 +24,8 @@ namespace WELVORO.Configuration.InternalComparer
                 StreamReader srSourceTestOutput = null;
                 try
                 {
-                    srRunTestOutput = File.OpenText(Path.Combine(sFullInputOutputPath, sOutputFileName));
-                    srSourceTestOutput = File.OpenText(Path.Combine(sFullRunTestPath, sOutputFileName));
+                    srRunTestOutput = File.OpenText(Path.Combine(sFullRunTestPath, sOutputFileName));
+                    srSourceTestOutput = File.OpenText(Path.Combine(sFullSourceTestPath, sOutputFileName));
                 }
                 catch (Exception)
                 {
