@@ -139,8 +139,8 @@ namespace WELVORO
                 TestInfo testinfo = examinfo.arrTestInfo[i];
                 UltraDataRow ultradatarow = ultraDataSourceTests.Rows[i];
 
-                double fTestScore = (double)(object)ultradatarow[1];
-                int nTimeout = (int)(object)ultradatarow[2];
+                double fTestScore = (double)ultradatarow[1];
+                int nTimeout = (int)ultradatarow[2];
 
                 testinfo.fScore = fTestScore;
                 testinfo.nTimeOut = nTimeout;

@@ -20,7 +20,7 @@ namespace WELVORO.Configuration
 
 		static Configuration()
 		{
-			sFullDotNetDir = WindowsFileSystem.GetShortPathName(Path.GetDirectoryName(System.Reflection.Assembly.GetAssembly(typeof(int)).Location).ToString());
+			sFullDotNetDir = WindowsFileSystem.GetShortPathName(Path.GetDirectoryName(System.Reflection.Assembly.GetAssembly(typeof(int)).Location));
 
 			sWorkingDirectory = Directory.GetCurrentDirectory();
 

@@ -105,10 +105,10 @@ namespace WELVORO.Data
             int nOutputCount = arrsOutput.Length;
             for (int i = 0; i < nOutputCount; i++)
             {
-                string sTempo = Path.Combine(Configuration.Configuration.sFullRunTestDir, arrsOutput[i]);
+                string sDstFileName = Path.Combine(Configuration.Configuration.sFullRunTestDir, arrsOutput[i]);
                 try
                 {
-                    WindowsFileSystem.SafeDelete(sTempo);
+                    WindowsFileSystem.SafeDelete(sDstFileName);
                 }
                 catch (Exception)
                 {
@@ -199,20 +199,20 @@ namespace WELVORO.Data
         private static int[] GetAllProcessIds()
         {
             Process[] processes = System.Diagnostics.Process.GetProcesses();
-            int num = processes.Length;
-            int[] retn = new int[num];
-            for (int i = 0; i < num; ++i)
+            int nCount = processes.Length;
+            int[] arrnProcessIds = new int[nCount];
+            for (int i = 0; i < nCount; ++i)
             {
-                retn[i] = processes[i].Id;
+                arrnProcessIds[i] = processes[i].Id;
             }
-            return retn;
+            return arrnProcessIds;
         }
 
         private static void KillAllNewCreatedProcesses(int[] arrnProcessIds)
         {
             Process[] processes = System.Diagnostics.Process.GetProcesses();
-            int num = processes.Length;
-            for (int i = 0; i < num; ++i)
+            int nCount = processes.Length;
+            for (int i = 0; i < nCount; ++i)
             {
                 Process process = processes[i];
                 if (Array.IndexOf(arrnProcessIds, process.Id) < 0)
@@ -232,8 +232,8 @@ namespace WELVORO.Data
             {
                 fAllUnknownExited = true;
                 Process[] processes = System.Diagnostics.Process.GetProcesses();
-                int num = processes.Length;
-                for (int i = 0; i < num; ++i)
+                int nCount = processes.Length;
+                for (int i = 0; i < nCount; ++i)
                 {
                     if (Array.IndexOf(arrnProcessIds, processes[i].Id) < 0)
                     {
@@ -241,8 +241,7 @@ namespace WELVORO.Data
                         int nMillisec = nMilliseconds - (int)DateTime.Now.Subtract(dtStart).TotalMilliseconds;
                         if (nMillisec <= 0)
                             return false;
-                        bool flag = !processes[i].WaitForExit(nMillisec);
-                        if (!flag)
+                        if (processes[i].WaitForExit(nMillisec))
                             break;
                         else
                             return false;

@@ -92,7 +92,7 @@ namespace WELVORO.Configuration.InternalComparer
             catch (Exception)
             {
                 markresult.nMarkStatus = MarkResult.EnumErrorCode.ErrorComparerError;
-                markresult.sMarkDescription = sOutputName; ;
+                markresult.sMarkDescription = sOutputName;
             }
             return fCorrect;
         }
