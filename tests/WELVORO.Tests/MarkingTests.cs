@@ -91,6 +91,7 @@ namespace WELVORO.Tests
 			WorkingFolder.AddSubmission(sContest, "Endless", "SUM.CPP", "int main() { for (volatile int i = 0; ; ) ; }\n");
 			WorkingFolder.AddSubmission(sContest, "JSharp", "SUM.JSL", "class Sum {}\n");
 			WorkingFolder.AddSubmission(sContest, "Java", "Sum.java", "public class Sum { int x = 1 }\n");
+			WorkingFolder.AddSubmission(sContest, "CSharp", "SUM.CS", "class P { static void Main() { int x = 1 } }\n");
 			Contest contest = new Contest("Faults");
 
 			Submission submission = Mark(contest, "Syntax", "SUM");
@@ -112,6 +113,10 @@ namespace WELVORO.Tests
 
 			submission = Mark(contest, "Java", "SUM");
 			Assert.Equal(CompileResult.EnumErrorCode.ErrorCompile, submission.compileresult.nCompileStatus);
+
+			submission = Mark(contest, "CSharp", "SUM");
+			Assert.Equal(CompileResult.EnumErrorCode.ErrorCompile, submission.compileresult.nCompileStatus);
+			Assert.Contains("error", submission.compileresult.CompileDescription);
 
 			submission = Mark(contest, "JSharp", "SUM");
 			Assert.Equal(CompileResult.EnumErrorCode.ErrorRunningCompile, submission.compileresult.nCompileStatus);

@@ -33,6 +33,7 @@ namespace WELVORO.Configuration.InternalCompiler
 			}
 
 			bool	bReturn = true;
+			String	sStandardOutput = null;
 			try
 			{
 				using (Process pc = new Process())
@@ -47,7 +48,7 @@ namespace WELVORO.Configuration.InternalCompiler
 					pc.StartInfo.Arguments = String.Format("/nowarn:1701,1702 /w:4 /t:exe /debug- /o+ /nologo \"{0}\"", sInput);
 
 					pc.Start();
-					pc.StandardOutput.ReadToEnd();
+					sStandardOutput = pc.StandardOutput.ReadToEnd();
 					pc.WaitForExit();
 				}
 			}
@@ -61,6 +62,7 @@ namespace WELVORO.Configuration.InternalCompiler
 			if (bReturn && !File.Exists(sOutput))
 			{
 				compileresult.nCompileStatus = CompileResult.EnumErrorCode.ErrorCompile;
+				compileresult.sCompileDescription = sStandardOutput;
 				bReturn = false;
 			}
 
