@@ -290,8 +290,10 @@ namespace WELVORO
 						process.WaitForExit();
 					}
 				}
-				catch (Exception)
+				catch (Exception excpt)
 				{
+					MessageBox.Show(this, "Không thể hủy shutdown [" + sProg + " -a]\r\nHãy tự chạy lệnh này để máy không bị khởi động lại\r\n" + excpt.Message, "Lỗi",
+						MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}

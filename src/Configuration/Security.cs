@@ -58,8 +58,8 @@ namespace WELVORO.Configuration
 				xmldoc.Load(sSecurityFile);
 				XmlElement elMain = (XmlElement)xmldoc.FirstChild;
 
-				sUserName = elMain.GetAttribute("UserName");
 				sPassword = DESHelper.Decrypt(elMain.GetAttribute("Password"), arrbKey);
+				sUserName = elMain.GetAttribute("UserName");
 			}
 			catch (Exception)
 			{

@@ -174,8 +174,10 @@ namespace WELVORO.Data
 				// Nap tets (chi ban ghi cac thong tin chung chu khong ghi INP, OUT)
 				LoadAllTests(root);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show("Không thể nạp cấu hình bài thi [" + sFilePath + "]\r\n" + ex.Message, "Lỗi",
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

@@ -46,6 +46,10 @@ namespace WELVORO.Tests
 			Security securityLoaded = new Security();
 			Assert.True(securityLoaded.Configured);
 			Assert.Equal(new[] { "thisinh", "Mật khẩu 123" }, new[] { securityLoaded.sUserName, securityLoaded.sPassword });
+
+			// A password that can't be decrypted leaves the permissions unset, so marking warns again.
+			File.WriteAllText(Path.Combine(Configuration.Configuration.sFullConfigurationDir, "SECURITY.XML"), "<Security UserName=\"thisinh\" Password=\"Mật khẩu 123\" />");
+			Assert.False(new Security().Configured);
 		}
 
 		[Fact]
