@@ -270,7 +270,8 @@ namespace WELVORO
                                 DoSelectContest();
                                 if(ContestList.contestCurrent==null)
                                         DoExit();
-                                DoAbout();
+                                else
+                                        DoAbout();
                         }
                 }
                 #endregion
@@ -340,7 +341,7 @@ namespace WELVORO
                                         Contestant contestant = arrcontestants[j];
                                         info.nContestantIndex = j;
                                         info.nTestIndex = -1;
-                                        backgroundWorkerMarkingSubmission.ReportProgress(0, info);
+                                        backgroundWorkerMarkingSubmission.ReportProgress(0, info.Clone());
                                         Submission submission = contestant.submissionList.FindSubmission(exam);
                                         if(submission==null)
                                                 continue;
@@ -360,7 +361,7 @@ namespace WELVORO
                                                         }
                                                         MarkResult markresult = submission.markresultList[k];
                                                         info.nTestIndex = k;
-                                                        backgroundWorkerMarkingSubmission.ReportProgress(0, info);
+                                                        backgroundWorkerMarkingSubmission.ReportProgress(0, info.Clone());
                                                         bool bMarked = submission.Mark(markresult);
                                                         if(!bMarked && markresult.CriticalError)
                                                                 throw new Exception("Lỗi chấm bài " + exam.sName + ", test " + markresult.test.sID +
@@ -462,7 +463,7 @@ namespace WELVORO
                         Exam exam = info.arrexams[nExamIndex];
 
                         int nTestIndex = info.nTestIndex;
-                        int nTestCount = exam.testList.Count;
+                        int nTestCount = Math.Max(1, exam.testList.Count);
                         Test test = nTestIndex < 0 ? null : exam.testList[nTestIndex];
                         
                         int nContestantIndex = info.nContestantIndex;
@@ -496,6 +497,11 @@ namespace WELVORO
                         {
                                 this.arrexams = arrexams;
                                 this.arrcontestants = arrcontestants;
+                        }
+
+                        public InternalMarkingInfo Clone()
+                        {
+                                return (InternalMarkingInfo)MemberwiseClone();
                         }
                 }
                 #endregion
@@ -579,29 +585,32 @@ namespace WELVORO
                         {
                         while(!backgroundWorkerServiceMode.CancellationPending)
                         {
-                                backgroundWorkerServiceMode.ReportProgress(0, info);
+                                backgroundWorkerServiceMode.ReportProgress(0, info.Clone());
 
                                 IAsyncResult iar = tcpListener.BeginAcceptTcpClient(ServiceMode_SimpleWaitForSubmission, info.eventWaitForClient);
                                 info.eventWaitForClient.WaitOne();
                                 if(info.bCancel)
                                         break;                                
                                 TcpClient tcpClient = tcpListener.EndAcceptTcpClient(iar);
+                                bool bCritialError;
+                                try
+                                {
                                 System.Net.Sockets.NetworkStream stream = tcpClient.GetStream();
 
                                 string sFileName = NetworkStreamUtilities.ReadString(stream);
                                 byte[] data = NetworkStreamUtilities.ReadBytes(stream);
 
-                                bool bCritialError;
                                 string sErrorDescription = info.remotecontestant.Submit(sFileName, data, out bCritialError);
                                 info.sNewLog = "Received " + sFileName;
-                                backgroundWorkerServiceMode.ReportProgress(0, info);
+                                backgroundWorkerServiceMode.ReportProgress(0, info.Clone());
+                                info.sNewLog = null;
                                 
                                 if(sErrorDescription==null)
                                 {
                                         Submission submission = info.remotecontestant.Submission;
                                         info.exam = submission.exam;
                                         info.nTestIndex = -1;
-                                        backgroundWorkerServiceMode.ReportProgress(0, info);
+                                        backgroundWorkerServiceMode.ReportProgress(0, info.Clone());
 
                                         bool bCompiled = submission.Compile();
                                         if(!bCompiled && submission.compileresult.CriticalError)
@@ -617,7 +626,7 @@ namespace WELVORO
                                                 {
                                                         MarkResult markresult = submission.markresultList[k];
                                                         info.nTestIndex = k;
-                                                        backgroundWorkerServiceMode.ReportProgress(0, info);
+                                                        backgroundWorkerServiceMode.ReportProgress(0, info.Clone());
                                                         bool bMarked = submission.Mark(markresult);
                                                         if(!bMarked && markresult.CriticalError)
                                                         {
@@ -653,12 +662,16 @@ namespace WELVORO
                                         NetworkStreamUtilities.Write(stream, sErrorDescription);
                                 info.remotecontestant.CleanUp();
                                 stream.Close();
-                                tcpClient.Close();
+                                }
+                                finally
+                                {
+                                        tcpClient.Close();
+                                }
 
                                 if(bCritialError)
                                 {
                                         info.sNewLog = "Stopped by error";
-                                        backgroundWorkerServiceMode.ReportProgress(0, info);
+                                        backgroundWorkerServiceMode.ReportProgress(0, info.Clone());
                                         break;
                                 }
                         }
@@ -726,6 +739,11 @@ namespace WELVORO
                         public InternalServiceModeInfo(RemoteContestant remotecontestant)
                         {
                                 this.remotecontestant = remotecontestant;
+                        }
+
+                        public InternalServiceModeInfo Clone()
+                        {
+                                return (InternalServiceModeInfo)MemberwiseClone();
                         }
                 }
                 #endregion

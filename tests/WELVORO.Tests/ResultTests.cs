@@ -1,6 +1,9 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using Infragistics.Win.UltraWinStatusBar;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using WELVORO.Data;
@@ -48,6 +51,22 @@ namespace WELVORO.Tests
 				Assert.Equal("0", sheet.GetRow(rowB.RowNum).GetCell(1).StringCellValue);
 				sheet = book.GetSheet("CHI TIET");
 				Assert.True(sheet.LastRowNum > 4);
+			}
+		}
+
+		[Fact]
+		public void MarkingProgressShowsAnExamWithNoTests()
+		{
+			string sContest = WorkingFolder.MakeContest("NoTests");
+			Directory.CreateDirectory(Path.Combine(sContest, "Exams", "SUM"));
+			WorkingFolder.AddSubmission(sContest, "A", "SUM.EXE", "");
+			Contest contest = ContestList.contestCurrent = new Contest("NoTests");
+
+			using (FormMain form = new FormMain())
+			{
+				object info = Activator.CreateInstance(typeof(FormMain).GetNestedType("InternalMarkingInfo", BindingFlags.NonPublic), new object[] { contest.examList.ToArray(), contest.contestantList.ToArray() });
+				WorkingFolder.Call(form, "backgroundWorkerMarkingSubmission_ProgressChanged", form, new ProgressChangedEventArgs(0, info));
+				Assert.Equal("Biên dịch", WorkingFolder.Field<UltraStatusBar>(form, "ultraStatusBar").Panels["Test"].Text);
 			}
 		}
 	}

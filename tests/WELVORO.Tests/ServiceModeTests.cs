@@ -70,6 +70,16 @@ namespace WELVORO.Tests
 				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", true), () => labelStatus.Text == "Idle");
 				Assert.StartsWith("Lỗi biên dịch", Send("SUM.CPP", "int main() { return 0 }\n"));
 
+				// A client whose file length makes no sense is not left waiting: its connection is closed.
+				using (TcpClient tcpClient = new TcpClient("127.0.0.1", 29578))
+				{
+					tcpClient.ReceiveTimeout = 10000;
+					NetworkStreamUtilities.Write(tcpClient.GetStream(), "SUM.CPP");
+					NetworkStreamUtilities.Write(tcpClient.GetStream(), -1);
+					Assert.Equal(0, tcpClient.GetStream().Read(new byte[1], 0, 1));
+				}
+				WorkingFolder.Pump(() => { }, () => labelStatus.Text == "Stopped");
+
 				WorkingFolder.Pump(() => WorkingFolder.Call(form, "DoChangeServiceState", false), () => !WorkingFolder.Field<bool>(form, "bServiceMode"));
 			}
 			Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 29578));
