@@ -92,6 +92,7 @@ namespace WELVORO.Tests
 			WorkingFolder.AddSubmission(sContest, "JSharp", "SUM.JSL", "class Sum {}\n");
 			WorkingFolder.AddSubmission(sContest, "Java", "Sum.java", "public class Sum { int x = 1 }\n");
 			WorkingFolder.AddSubmission(sContest, "CSharp", "SUM.CS", "class P { static void Main() { int x = 1 } }\n");
+			WorkingFolder.AddSubmission(sContest, "VCSyntax", "SUM.CPP", "//VC\nint main() { return 0 }\n");
 			Contest contest = new Contest("Faults");
 
 			Submission submission = Mark(contest, "Syntax", "SUM");
@@ -111,12 +112,13 @@ namespace WELVORO.Tests
 			Assert.Equal(MarkResult.EnumErrorCode.ErrorTimeOut, submission.markresultList[0].nMarkStatus);
 			Assert.Equal(0.0, submission.markresultList.TotalScore);
 
-			submission = Mark(contest, "Java", "SUM");
-			Assert.Equal(CompileResult.EnumErrorCode.ErrorCompile, submission.compileresult.nCompileStatus);
-
-			submission = Mark(contest, "CSharp", "SUM");
-			Assert.Equal(CompileResult.EnumErrorCode.ErrorCompile, submission.compileresult.nCompileStatus);
-			Assert.Contains("error", submission.compileresult.CompileDescription);
+			// Each compiler's own message tells the contestant what went wrong.
+			foreach (string sContestant in new[] { "Java", "CSharp", "VCSyntax" })
+			{
+				submission = Mark(contest, sContestant, "SUM");
+				Assert.Equal(CompileResult.EnumErrorCode.ErrorCompile, submission.compileresult.nCompileStatus);
+				Assert.Contains("error", submission.compileresult.CompileDescription);
+			}
 
 			submission = Mark(contest, "JSharp", "SUM");
 			Assert.Equal(CompileResult.EnumErrorCode.ErrorRunningCompile, submission.compileresult.nCompileStatus);

@@ -30,6 +30,7 @@ namespace WELVORO.Configuration.InternalCompiler
 			}
 
 			bool bContinue = true;
+			string sStandardOutput = null;
 			try
 			{
 				using (Process p = new Process())
@@ -42,7 +43,7 @@ namespace WELVORO.Configuration.InternalCompiler
 					p.StartInfo.FileName = sJSFile;
 					p.StartInfo.Arguments = string.Format("/w:4 /reference:System.Data.dll,System.dll,System.Xml.dll /debug- /o+ /t:exe /nologo \"{0}\"", sSourcePath);
 					p.Start();
-					p.StandardOutput.ReadToEnd();
+					sStandardOutput = p.StandardOutput.ReadToEnd();
 					p.WaitForExit();
 				}
 			}
@@ -56,6 +57,7 @@ namespace WELVORO.Configuration.InternalCompiler
 			if (bContinue && !File.Exists(sTargetPath))
 			{
 				compileresult.nCompileStatus = Data.CompileResult.EnumErrorCode.ErrorCompile;
+				compileresult.sCompileDescription = sStandardOutput;
 				bContinue = false;
 			}
 

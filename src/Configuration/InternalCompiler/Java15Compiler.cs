@@ -78,6 +78,7 @@ namespace WELVORO.Configuration.InternalCompiler
 
             // Chay javac.exe
             bool fSuccess = true;
+            string sStandardOutput = null;
             try
             {
                 using (Process comprocess = new Process())
@@ -93,7 +94,7 @@ namespace WELVORO.Configuration.InternalCompiler
                     comprocess.StartInfo.Arguments = string.Format(@"-d . ""{0}""", sJavaFile);
 
                     comprocess.Start();
-                    comprocess.StandardOutput.ReadToEnd();
+                    sStandardOutput = comprocess.StandardOutput.ReadToEnd();
 
                     comprocess.WaitForExit();
                 }
@@ -107,6 +108,7 @@ namespace WELVORO.Configuration.InternalCompiler
             if (fSuccess && !File.Exists(sClassFile))
             {
                 compileresult.nCompileStatus = CompileResult.EnumErrorCode.ErrorCompile;
+                compileresult.sCompileDescription = sStandardOutput;
                 fSuccess = false;
             }
 
@@ -127,7 +129,7 @@ namespace WELVORO.Configuration.InternalCompiler
                     cmdProcess.StartInfo.Arguments = string.Format(@"cmf MANIFEST.MF ""{0}.jar"" ""{0}.class""", sJavaClassName);
 
                     cmdProcess.Start();
-                    cmdProcess.StandardOutput.ReadToEnd();
+                    sStandardOutput = cmdProcess.StandardOutput.ReadToEnd();
 
                     cmdProcess.WaitForExit();
                 }
@@ -141,6 +143,7 @@ namespace WELVORO.Configuration.InternalCompiler
             if (fSuccess && !File.Exists(sJarFile))
             {
                 compileresult.nCompileStatus = CompileResult.EnumErrorCode.ErrorCompile;
+                compileresult.sCompileDescription = sStandardOutput;
                 fSuccess = false;
             }
 

@@ -31,6 +31,7 @@ namespace WELVORO.Configuration.InternalCompiler
 			}
 
 			bool bContinue = true;
+			string sStandardOutput = null;
 			try
 			{
 				using (Process p = new Process())
@@ -48,7 +49,7 @@ namespace WELVORO.Configuration.InternalCompiler
 					p.StartInfo.FileName = sCLFile;
 					p.StartInfo.Arguments = string.Format("\"{0}\" /O2 /GL /D \"WIN32\" /D \"NDEBUG\" /D \"_CONSOLE\" /D \"_MBCS\" /D \"_ATL_STATIC_REGISTRY\" /EHsc /MT /W3 /nologo /Wp64 /TP /ERRORREPORT:PROMPT /link /INCREMENTAL:NO /NOLOGO /MANIFEST:NO /SUBSYSTEM:CONSOLE /OPT:REF /OPT:ICF /LTCG /MACHINE:X86 kernel32.lib user32.lib gdi32.lib winspool.lib comdlg32.lib advapi32.lib shell32.lib ole32.lib oleaut32.lib uuid.lib odbc32.lib odbccp32.lib", sSourcePath);
 					p.Start();
-					p.StandardOutput.ReadToEnd();
+					sStandardOutput = p.StandardOutput.ReadToEnd();
 					p.WaitForExit();
 				}
 			}
@@ -73,6 +74,7 @@ namespace WELVORO.Configuration.InternalCompiler
 			if (bContinue && !File.Exists(sTargetPath))
 			{
 				compileresult.nCompileStatus = Data.CompileResult.EnumErrorCode.ErrorCompile;
+				compileresult.sCompileDescription = sStandardOutput;
 				bContinue = false;
 			}
 
